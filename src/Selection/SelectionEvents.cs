@@ -56,7 +56,7 @@ namespace QCLibraryTekla.Selection
                     }
                 case 2:
                     {
-                        model = GerRebarsModel(MyModel);
+                        model = GetRebarsModel(MyModel);
                         break;
                     }
             }
@@ -102,7 +102,7 @@ namespace QCLibraryTekla.Selection
             return modelObjects;
         }
 
-        static private List<Tekla.Structures.Model.ModelObject> GerRebarsModel(Tekla.Structures.Model.Model MyModel)
+        static private List<Tekla.Structures.Model.ModelObject> GetRebarsModel(Tekla.Structures.Model.Model MyModel)
         {
             List<Tekla.Structures.Model.ModelObject> modelRebars = new List<Tekla.Structures.Model.ModelObject>();
 
