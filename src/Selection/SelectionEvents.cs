@@ -40,27 +40,27 @@ namespace QCLibraryTekla.Selection
         {
             if (!MyModel.GetConnectionStatus()) return null;
 
-            List<Tekla.Structures.Model.ModelObject> model = new List<Tekla.Structures.Model.ModelObject>();
+            List<Tekla.Structures.Model.ModelObject> modelRebars = new List<Tekla.Structures.Model.ModelObject>();
 
             switch (optionSelection)
             {
                 case 0:
                     {
-                        model = GetRebarsOfHost();
+                        modelRebars = GetRebarsOfHost();
                         break;
                     }
                 case 1:
                     {                        
-                        model = GetRebarsSelect();
+                        modelRebars = GetRebarsSelect();
                         break;
                     }
                 case 2:
                     {
-                        model = GetRebarsModel(MyModel);
+                        modelRebars = GetRebarsModel(MyModel);
                         break;
                     }
             }
-            return model;
+            return modelRebars;
         }
 
 
