@@ -87,7 +87,7 @@ namespace QCLibraryTekla.Selection
                     // Only Reinforcement children are kept, so other child objects of the part are
                     // skipped.
                     if (!(modelObjectEnumerator.Current is Reinforcement)) continue;
-                    modelRebars.Add((ModelObject)(Reinforcement)modelObjectEnumerator.Current);
+                    modelRebars.Add(modelObjectEnumerator.Current);
                 }
             }
             return modelRebars;
@@ -113,7 +113,7 @@ namespace QCLibraryTekla.Selection
             while (selectedObjects.MoveNext())
             {
                 if (!(selectedObjects.Current is Reinforcement)) continue;
-                modelRebars.Add((ModelObject)(Reinforcement)selectedObjects.Current);
+                modelRebars.Add(selectedObjects.Current);
             }
             return modelRebars;
         }
