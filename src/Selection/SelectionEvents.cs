@@ -66,12 +66,11 @@ namespace QCLibraryTekla.Selection
 
         static private List<Tekla.Structures.Model.ModelObject> GetRebarsOfHost()
         {
-            List<Tekla.Structures.Model.ModelObject> modelObjects = new List<Tekla.Structures.Model.ModelObject>();
             List<Tekla.Structures.Model.ModelObject> modelRebars = new List<Tekla.Structures.Model.ModelObject>();
 
             Picker Pick = new Picker();
             ModelObjectEnumerator ModObjEnum = Pick.PickObjects(Picker.PickObjectsEnum.PICK_N_PARTS, "Select concrete elements");
-            modelObjects = ModObjEnum.ToAList<ModelObject>();
+            List<Tekla.Structures.Model.ModelObject> modelObjects = ModObjEnum.ToAList<ModelObject>();
 
             // ToAList never returns null, so this check never fires; an empty pick falls through
             // and yields an empty list.
@@ -95,11 +94,9 @@ namespace QCLibraryTekla.Selection
 
         static private List<Tekla.Structures.Model.ModelObject> GetRebarsSelect()
         {                      
-            List<Tekla.Structures.Model.ModelObject> modelObjects = new List<Tekla.Structures.Model.ModelObject>();
             Picker Pick = new Picker();
             ModelObjectEnumerator ModObjEnum = Pick.PickObjects(Picker.PickObjectsEnum.PICK_N_REINFORCEMENTS, "Select the reinforcement elements");
-            modelObjects = ModObjEnum.ToAList<ModelObject>();
-            return modelObjects;
+            return ModObjEnum.ToAList<ModelObject>();
         }
 
         static private List<Tekla.Structures.Model.ModelObject> GetRebarsModel(Tekla.Structures.Model.Model MyModel)
